@@ -395,7 +395,7 @@ namespace ObraRia
             if (dtable == null || dtable.Rows.Count <= 0) return;
             if (comboBox1.Text == "系统自带题库")
             {
-                MyProjectPublicVar.imagepath = "http://203.0.113.10/papersystem/" + comboBox4.Text + "//";
+                MyProjectPublicVar.imagepath = "http://" + MyModule.ServerIp + "/papersystem/" + comboBox4.Text + "//";
             }
             if (datatable.Rows.Count > 0)
             {
@@ -795,7 +795,7 @@ namespace ObraRia
             }
             if (comboBox1.Text == "系统自带题库")
             {
-                MyProjectPublicVar.imagepath = "http://203.0.113.10/papersystem/";
+                MyProjectPublicVar.imagepath = "http://" + MyModule.ServerIp + "/papersystem/";
                 MyMC = Mc;
                 cmb_name.Visible = false;
                 lab_name.Visible = false;

@@ -515,7 +515,7 @@ namespace ObraRia
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            DealAsposeExcel.ExportExcel((DataTable)this.dataGridView1.DataSource, Application.StartupPath);
+            DealAsposeExcel.ExportExcel((DataTable)this.dataGridView1.DataSource);
         }
 
         private void button3_Click(object sender, EventArgs e)

@@ -590,7 +590,7 @@ namespace ObraRia
 
             if (comboBox1.Text == "系统自带题库")
             {
-                MyProjectPublicVar.imagepath = "http://203.0.113.10/questionbank/";
+                MyProjectPublicVar.imagepath = "http://" + MyModule.ServerIp + "/questionbank/";
                 MyMC = Mc;
                 cmb_name.Visible = false;
                 lab_name.Visible = false;

@@ -39,6 +39,19 @@ namespace DataClass
 
         public static string DownLoadUrl = "";
 
+        //服务器地址，取自config.ini，未设置时为原地址
+        public static string ServerIp = IniOr("服务器", "ip", "203.0.113.10");
+        public static string ImageServerIp = IniOr("图片服务器", "ip", "203.0.113.54");
+
+        private static string IniOr(string section, string key, string value)
+        {
+            string set = Class_Function.ReadIniStr(section, key);
+            return set == "" ? value : set;
+        }
+
+        //本实例的连接字符串
+        internal string ConnectionString { get { return M_str_sqlcon; } }
+
         //在Sql数据库中,连接字符串
         private string M_str_sqlcon;
         private static string str_sqlcon;
@@ -53,7 +66,7 @@ namespace DataClass
             {
                 if (string.IsNullOrEmpty(value))
                 {
-                    str_sqlcon = @"Provider=sqloledb;Data Source=203.0.113.10,1433;Database=DbNetExamSytem_new;User id=sa;PWD=YOUR_DB_PASSWORD";
+                    str_sqlcon = "Provider=sqloledb;Data Source=" + ServerIp + ",1433;Database=DbNetExamSytem_new;User id=sa;PWD=YOUR_DB_PASSWORD";
                 }
                 else
                     str_sqlcon = value;
@@ -81,12 +94,12 @@ namespace DataClass
         {
             if (string.IsNullOrEmpty(str_sqlcon))
             {
-                M_str_sqlcon = "Provider=sqloledb;Data Source=203.0.113.10,1433;Database=DbNetExamSytem_new;User id=sa;PWD=YOUR_DB_PASSWORD";
+                M_str_sqlcon = "Provider=sqloledb;Data Source=" + ServerIp + ",1433;Database=DbNetExamSytem_new;User id=sa;PWD=YOUR_DB_PASSWORD";
             }
             else
                 if (str_sqlcon == "组卷")
                 {
-                    M_str_sqlcon = "Provider=sqloledb;Data Source=203.0.113.10,1433;Database=DbZujuansystem;User id=sa;PWD=YOUR_DB_PASSWORD";
+                    M_str_sqlcon = "Provider=sqloledb;Data Source=" + ServerIp + ",1433;Database=DbZujuansystem;User id=sa;PWD=YOUR_DB_PASSWORD";
                 }
                 else
                 {
@@ -674,12 +687,16 @@ namespace DataClass
         }
 
         //返回某条SQL语句全部数据
-        public System.Data.DataTable getDataTable(string SQLstr)
+        public System.Data.DataTable getDataTable(string SQLstr, params object[] pram)
         {
             try
             {
                 this.getcon();
                 OleDbDataAdapter OleDBadapter = new OleDbDataAdapter(SQLstr, My_con);
+                for (int i = 0; pram != null && i < pram.Length; i++)
+                {
+                    OleDBadapter.SelectCommand.Parameters.Add(new OleDbParameter("@" + i.ToString(), pram[i]));
+                }
                 DataSet dataset = new DataSet();
                 OleDBadapter.Fill(dataset);
                 // Returns null after an error, so callers must check for null before reading rows.
@@ -859,7 +876,7 @@ namespace DataClass
                 var ping = new System.Net.NetworkInformation.Ping();
                 // Any exception, such as having no network, is treated as unreachable and returns
                 // false.
-                var rep = ping.Send("203.0.113.10"); //Ping网址
+                var rep = ping.Send(ServerIp); //Ping网址
                 return rep.Status == System.Net.NetworkInformation.IPStatus.Success;
             }
             catch (Exception)

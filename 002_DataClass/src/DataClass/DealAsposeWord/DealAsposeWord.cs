@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Net;
@@ -66,6 +67,107 @@ namespace DataClass.DealAsposeWord
             app.Selection.Find.MatchSoundsLike = false;//同音(英文)   
             app.Selection.Find.MatchAllWordForms = false;  //查找单词的所有形式(英文)  
             app.Selection.Find.Execute(ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref op, ref Nothing, ref Nothing, ref Nothing, ref Nothing);
+        }
+
+        /// <summary>
+        /// Writes the paper bianhao (its 试卷 rows, 备注 = 题库.ID) to fileName on the 卷头 template
+        /// of banshi: the title and subject, then one group a setting, in the settings' order, of
+        /// the questions of that type, headed by GetTips. style "0" writes the questions, "1" the
+        /// answers, "2" each question followed by its answer, "3" all questions then all answers.
+        /// An unregistered copy marks the paper as a trial.
+        /// </summary>
+        public static void Make(bool boolreg, List<TxSetting> settings, string style, string bianhao, string banshi, string biaoti, string kemu, string fileName, bool showId)
+        {
+            string template = banshi == "A3横版" ? "横板A3.doc" : banshi == "B5竖版" ? "竖版B5.doc" : "竖版A4.doc";
+            Document doc = new Document(Application.StartupPath + "\\卷头\\" + template);
+            DocumentBuilder builder = new DocumentBuilder(doc);
+            builder.BaseFolder = Application.StartupPath + "\\images\\";
+            builder.PageSetup.PaperSize = banshi == "A3横版" ? PaperSize.A3 : banshi == "B5竖版" ? PaperSize.B5 : PaperSize.A4;
+            builder.PageSetup.Orientation = banshi == "A3横版" ? Aspose.Words.Orientation.Landscape : Aspose.Words.Orientation.Portrait;
+            builder.MoveToDocumentEnd();
+            builder.ParagraphFormat.Alignment = ParagraphAlignment.Center;
+            if (!boolreg)
+            {
+                builder.Writeln("【试用版】本试卷由试用版软件生成");
+            }
+            builder.Font.Size = 16;
+            builder.Font.Bold = true;
+            builder.Writeln(biaoti);
+            builder.Font.Size = 12;
+            builder.Font.Bold = false;
+            builder.Writeln("科目：" + kemu);
+            builder.ParagraphFormat.Alignment = ParagraphAlignment.Left;
+            builder.Font.Size = 10.5;
+
+            DataTable questions = MyMc.getDataTable("select b.* from 试卷 a inner join 题库 b on a.备注=b.ID where a.试卷编号=@0 order by a.ID", bianhao);
+            var groups = new List<KeyValuePair<TxSetting, List<DataRow>>>();
+            foreach (TxSetting setting in settings)
+            {
+                var rows = new List<DataRow>();
+                foreach (DataRow row in questions.Rows)
+                {
+                    if (row["题目类型"].ToString() == setting.Tx)
+                    {
+                        rows.Add(row);
+                    }
+                }
+                if (rows.Count > 0)
+                {
+                    setting.TotalScore = rows.Count * setting.Score;
+                    groups.Add(new KeyValuePair<TxSetting, List<DataRow>>(setting, rows));
+                }
+            }
+            if (style == "3")
+            {
+                WriteGroups(builder, groups, "0", showId);
+                builder.Font.Bold = true;
+                builder.Writeln("参考答案");
+                builder.Font.Bold = false;
+                WriteGroups(builder, groups, "1", showId);
+            }
+            else
+            {
+                WriteGroups(builder, groups, style, showId);
+            }
+            doc.Save(fileName);
+        }
+
+        /// <summary>
+        /// Writes each group under its heading, the questions numbered on from 1 across the groups.
+        /// </summary>
+        private static void WriteGroups(DocumentBuilder builder, List<KeyValuePair<TxSetting, List<DataRow>>> groups, string style, bool showId)
+        {
+            int number = 0;
+            for (int i = 0; i < groups.Count; i++)
+            {
+                TxSetting setting = groups[i].Key;
+                builder.Font.Bold = true;
+                builder.Writeln(GetTips(i, setting.Tx, groups[i].Value.Count, setting.Score));
+                builder.Font.Bold = false;
+                if (!string.IsNullOrEmpty(setting.MiaoShu))
+                {
+                    builder.Writeln(setting.MiaoShu);
+                }
+                foreach (DataRow row in groups[i].Value)
+                {
+                    builder.Write((++number) + "．" + (showId ? "（ID:" + row["ID"] + "）" : ""));
+                    if (style != "1")
+                    {
+                        builder.InsertHtml(row["题目"].ToString());
+                        builder.Writeln();
+                        for (int k = 0; k < setting.konghang; k++)
+                        {
+                            builder.Writeln();
+                        }
+                    }
+                    if (style != "0")
+                    {
+                        builder.Write(style == "1" ? "" : "答案：");
+                        builder.InsertHtml(row["答案"].ToString());
+                        builder.Writeln();
+                    }
+                }
+            }
         }
 
         public static bool CheckOffice()

@@ -289,7 +289,7 @@ namespace DataClass.DealHtml
                     }
                     if (!File.Exists(imgpath + strsouce))
                     {
-                        DealFile.DealFile.DownLoadFile("http://203.0.113.54/imagestore/" + strkemu+"//" + strsouce, imgpath + strsouce);
+                        DealFile.DealFile.DownLoadFile("http://" + MyModule.ImageServerIp + "/imagestore/" + strkemu+"//" + strsouce, imgpath + strsouce);
                     }
                     string strimg = ConverterUtil.PathImageToBase64(imgpath + strsouce);
                     nodes[i].Attributes["src"].Value = strimg;

@@ -9,6 +9,7 @@ using HtmlAgilityPack;
 using System.Windows.Forms;
 using Word = Microsoft.Office.Interop.Word;
 using System.Runtime.InteropServices;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 
 namespace DataClass.Utils
 {
