@@ -132,6 +132,7 @@ namespace Aspose.Words
 
         public Document(string fileName)
         {
+            fileName = NativePath(fileName);
             byte[] head = new byte[4];
             using (var stream = File.OpenRead(fileName))
             {
@@ -197,8 +198,15 @@ namespace Aspose.Words
                 ? SaveFormat.Html : SaveFormat.Docx);
         }
 
+        /// <summary>The program writes Windows paths; here they take this system's separator.</summary>
+        internal static string NativePath(string path)
+        {
+            return path.Replace('\\', Path.DirectorySeparatorChar);
+        }
+
         public void Save(string fileName, SaveFormat format)
         {
+            fileName = NativePath(fileName);
             if (format != SaveFormat.Html)
             {
                 using (var stream = File.Create(fileName))
@@ -207,16 +215,15 @@ namespace Aspose.Words
                 }
                 return;
             }
-            // Pictures go into the folder "<name>.files" beside the page, linked by relative paths.
-            string pictureFolder = Path.GetFileNameWithoutExtension(fileName) + ".files";
-            string pictureFolderPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), pictureFolder);
+            // Pictures go into the folder "<name>.files" beside the page, linked by their full paths.
+            string pictureFolderPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), Path.GetFileNameWithoutExtension(fileName) + ".files");
             int pictures = 0;
             var html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body><div>");
             foreach (IBodyElement element in Inner.BodyElements)
             {
                 if (element is XWPFParagraph paragraph)
                 {
-                    html.Append(ParagraphHtml(paragraph, pictureFolder, pictureFolderPath, ref pictures));
+                    html.Append(ParagraphHtml(paragraph, pictureFolderPath, ref pictures));
                 }
                 else if (element is XWPFTable table)
                 {
@@ -229,7 +236,7 @@ namespace Aspose.Words
                             html.Append("<td>");
                             foreach (XWPFParagraph cellParagraph in cell.Paragraphs)
                             {
-                                html.Append(ParagraphHtml(cellParagraph, pictureFolder, pictureFolderPath, ref pictures));
+                                html.Append(ParagraphHtml(cellParagraph, pictureFolderPath, ref pictures));
                             }
                             html.Append("</td>");
                         }
@@ -242,19 +249,19 @@ namespace Aspose.Words
             File.WriteAllText(fileName, html.ToString(), new UTF8Encoding(false));
         }
 
-        private static string ParagraphHtml(XWPFParagraph paragraph, string pictureFolder, string pictureFolderPath, ref int pictures)
+        private static string ParagraphHtml(XWPFParagraph paragraph, string pictureFolderPath, ref int pictures)
         {
             var html = new StringBuilder("<p>");
             foreach (XWPFRun run in paragraph.Runs)
             {
-                html.Append(WebUtility.HtmlEncode(run.ToString()));
+                html.Append(run.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
                 foreach (XWPFPicture picture in run.GetEmbeddedPictures())
                 {
                     XWPFPictureData data = picture.GetPictureData();
                     string name = "image" + (++pictures) + "." + data.SuggestFileExtension();
                     Directory.CreateDirectory(pictureFolderPath);
                     File.WriteAllBytes(Path.Combine(pictureFolderPath, name), data.Data);
-                    html.Append("<img src=\"" + pictureFolder + "/" + name + "\" />");
+                    html.Append("<img src=\"" + Path.Combine(pictureFolderPath, name) + "\" />");
                 }
             }
             return html.Append("</p>").ToString();

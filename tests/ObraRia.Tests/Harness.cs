@@ -93,7 +93,7 @@ namespace ObraRia.Tests
             else if (form.GetType().Name == "DialogForm")
             {
                 answered.Add(form);
-                form.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = FileName;
+                form.Controls.OfType<ListControl>().Where(c => c.GetType().FullName == "System.Windows.Forms.ComboBox").ElementAt(1).Text = FileName;
                 form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             }
             else if (Answer == null || !Answer(form))
@@ -187,6 +187,19 @@ namespace ObraRia.Tests
         protected static void Set(object target, string field, object value)
         {
             target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+        }
+
+        /// <summary>The items of a combo box (the program's ComboBox shares the framework's name).</summary>
+        protected static System.Collections.IList Items(Control box)
+        {
+            return (System.Collections.IList)box.GetType().GetProperty("Items").GetValue(box);
+        }
+
+        /// <summary>Chooses an item of a list, as a user does.</summary>
+        protected static void Choose(object page, string box, string item)
+        {
+            var list = Get<ListControl>(page, box);
+            list.SelectedIndex = Items(list).IndexOf(item);
         }
 
         /// <summary>A subject 数学 (01) with a chapter, a knowledge point, two types and a level.</summary>

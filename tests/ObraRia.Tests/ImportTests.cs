@@ -1,0 +1,123 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using NPOI.XWPF.UserModel;
+using Xunit;
+
+namespace ObraRia.Tests
+{
+    /// <summary>编辑题目's 导入题目: a Word or HTML file through ImportWordFrm's own handlers.</summary>
+    public class ImportTests : ProgramTest
+    {
+        private ImportWordFrm Open(string file)
+        {
+            Subject();
+            ImportWordFrm form = NewImportForm();
+            form.Show();
+            Application.DoEvents();
+            FileName = file;
+            try
+            {
+                Click(form, "btnFile_Click");
+            }
+            catch (NullReferenceException)
+            {
+                // Mono's WebBrowser has no engine, so the preview (webBrowser1.Document) is missing.
+            }
+            return form;
+        }
+
+        // Mono's WebBrowser has no engine, and the form's constructor fails where it sets webhtml.Url.
+        // The test builds the form as that constructor does, less the browser settings.
+        private static ImportWordFrm NewImportForm()
+        {
+            var form = (ImportWordFrm)FormatterServices.GetUninitializedObject(typeof(ImportWordFrm));
+            typeof(Paway.Windows.Forms._360Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            Set(form, "MyMC", new DataClass.MyModule());
+            Set(form, "fileDlg", new OpenFileDialog());
+            Set(form, "filename", "");
+            Set(form, "rowIndex", -1);
+            Call(form, "InitializeComponent");
+            Set(form, "url", Dir + "\\system\\index.html");
+            Set(form, "ViewHtml", DataClass.Utils.FileHelper.ReadFile(Dir + "\\system\\index.html"));
+            Get<TabPage>(form, "tabPage2").Parent = null;
+            return form;
+        }
+
+        private static string Docx()
+        {
+            var doc = new XWPFDocument();
+            foreach (string text in new[] { "1．下列哪个数是偶数？（B）", "A．1    B．2", "2．求下图中三角形的面积。" })
+            {
+                doc.CreateParagraph().CreateRun().SetText(text);
+            }
+            var picture = new MemoryStream();
+            new Bitmap(20, 10).Save(picture, ImageFormat.Png);
+            picture.Position = 0;
+            doc.CreateParagraph().CreateRun().AddPicture(picture, (int)PictureType.PNG, "a.png", 20 * 9525, 10 * 9525);
+            doc.CreateParagraph().CreateRun().SetText("答案：6");
+            string file = Path.Combine(Path.GetTempPath(), "题目.docx");
+            using (var stream = File.Create(file))
+            {
+                doc.Write(stream);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void WordQuestionsAreDetectedImportedAndExported()
+        {
+            ImportWordFrm form = Open(Docx());
+            Click(form, "btn_jiance_Click");
+            DataTable rows = Get<DataTable>(form, "tblDatas");
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Contains("偶数", rows.Rows[0]["题目"].ToString());
+            Assert.Equal("B", rows.Rows[0]["答案"]);
+            Assert.Contains("三角形", rows.Rows[1]["题目"].ToString());
+            Assert.Contains("src=\"data:image/", rows.Rows[1]["题目"].ToString());
+            Assert.Equal("6", rows.Rows[1]["答案"]);
+
+            Click(form, "btnImportWord_Click");
+            Assert.Equal("导入成功！", Messages.Last());
+            DataTable bank = Query("select 科目,题目类型,章节,答案 from 题库 order by id");
+            Assert.Equal(new[] { "数学,单选题,函数,B", "数学,单选题,函数,6" },
+                bank.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+
+            // 导出excel writes a timestamped .xls beside the program, then asks the system to open it.
+            Exception open = Record.Exception(() => Click(form, "button1_Click_1"));
+            string xls = Directory.GetFiles(Dir, "*.xls").OrderBy(f => f).Last();
+            DataTable sheet = DataClass.DealAspose.DealAsposeExcel.ReadExcelSheetData(xls, "Sheet1");
+            Assert.Equal(new[] { "序号", "题目类型", "题目", "答案" }, sheet.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new object[] { "2", "单选题", rows.Rows[1]["题目"], "6" }, sheet.Rows[1].ItemArray);
+            File.Delete(xls);
+        }
+
+        [Fact]
+        public void HtmlQuestionsTakeTheirTypesAndAnswersFromTheMarks()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "题目.html");
+            File.WriteAllText(file, "<html><body><div><p>一、判断题</p><p>1、地球是圆的。（√）</p><p>二、简答题</p>"
+                + "<p>2、简述勾股定理。</p><p>直角三角形中。</p><p>答：两直角边的平方和等于斜边的平方。</p></div></body></html>");
+            ImportWordFrm form = Open(file);
+            Get<CheckBox>(form, "checkBox1").Checked = true;
+            Click(form, "btn_jiance_Click");
+            DataTable rows = Get<DataTable>(form, "tblDatas");
+            Assert.Equal(new[] { "判断题", "简答题" }, rows.Rows.Cast<DataRow>().Select(r => r["题目类型"].ToString()));
+            Assert.Equal("√", rows.Rows[0]["答案"]);
+            Assert.StartsWith("简述勾股定理。", rows.Rows[1]["题目"].ToString());
+            Assert.Contains("直角三角形中。", rows.Rows[1]["题目"].ToString());
+            Assert.Equal("两直角边的平方和等于斜边的平方。", rows.Rows[1]["答案"]);
+
+            // A question left without its text is refused, and nothing is imported.
+            rows.Rows[0]["题目"] = "";
+            Click(form, "btnImportWord_Click");
+            Assert.Equal("第1题没有题目，不能导入！", Messages.Last());
+            Assert.Equal(0, Count("select count(*) from 题库"));
+        }
+    }
+}
