@@ -208,6 +208,9 @@ namespace ObraRia.Tests
             Sql("insert into 系统设置 (标识,内容) values ('01','数学'),('0101','函数'),('010101','定义域')");
             Sql("insert into 题型设置 (科目,题型,描述,空行) values ('01','单选题','每题只有一个正确答案',0),('01','简答题','',2)");
             Sql("insert into 难易度设置 (难易度) values ('容易'),('困难')");
+            // The people tables, as the main window makes them at its first start.
+            Sql("create table 用户管理 (ID integer primary key autoincrement, 姓名 varchar(255), 学号 varchar(255), 身份证号 varchar(255))");
+            Sql("create table 错题汇总 (ID integer primary key autoincrement, 用户ID int, 题目ID int)");
         }
 
         /// <summary>Adds questions of a type to 题库 and returns their ids.</summary>
@@ -243,6 +246,27 @@ namespace ObraRia.Tests
             Get<TextBox>(form, "txt_pwd").Text = "123456";
             Click(form, "bt_login_Click");
             return true;
+        }
+
+        /// <summary>Answers the trial prompt before a paper is written with one of its buttons.</summary>
+        protected Func<Form, bool> TrialPrompt(string button)
+        {
+            return form =>
+            {
+                if (!(form is Paway.Windows.Forms.Frm_msg))
+                {
+                    return false;
+                }
+                form.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                return true;
+            };
+        }
+
+        protected static string Temp(string name)
+        {
+            string file = Path.Combine(Path.GetTempPath(), name);
+            File.Delete(file);
+            return file;
         }
 
         protected Main NewMain()
