@@ -1,0 +1,41 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ObraRia.Tests
+{
+    /// <summary>手工组卷 (Frm_Sg1): the basket filled from the question list, then the paper.</summary>
+    public class ManualPaperTests : ProgramTest
+    {
+        [Fact]
+        public void ThreeInTheBasketOneOutWritesTwoQuestions()
+        {
+            Subject();
+            Questions("单选题", 4);
+            var page = Host(new Frm_Sg1());
+            var list = Get<DataTable>(page, "dtTemp");
+            Assert.Equal(4, list.Rows.Count);
+            // The user clicks 加入试卷 / 移出试卷 in the 操作 column.
+            int state = Get<DataGridViewColumn>(page, "Col_jiaru").Index;
+            foreach (int row in new[] { 0, 1, 2, 1 })
+            {
+                Call(page, "dataGridView1_CellClick", Get<Control>(page, "dataGridView1"), new DataGridViewCellEventArgs(state, row));
+            }
+            Assert.Equal(2, page.datatable.Rows.Count);
+            Assert.Equal(new[] { "移出试卷", "加入试卷", "移出试卷", "加入试卷" }, list.Rows.Cast<DataRow>().Select(r => r["状态"].ToString()));
+
+            Get<TextBox>(page, "txt_biaoti").Text = "单元测验";
+            Choose(page, "cmb_banshi", "B5竖版");
+            Get<ListControl>(page, "cmb_style").SelectedIndex = 2;
+            Answer = TrialPrompt("继续试用");
+            FileName = Temp("手工.docx");
+            Click(page, "btn_Born_Click");
+            var paper = Paper(FileName);
+            Assert.Equal(new[] { "单选题题干1", "单选题答案1", "单选题题干3", "单选题答案3" },
+                paper.Where(p => p.Contains("单选题题干") || p.Contains("单选题答案")).Select(p => p.Substring(p.IndexOf("单选题"))));
+            Assert.Equal(2, Count("select count(*) from 试卷"));
+            Assert.Equal("手工生成", Query("select 生成方式 from 试卷管理").Rows[0][0]);
+        }
+    }
+}
