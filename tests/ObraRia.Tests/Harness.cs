@@ -155,9 +155,14 @@ namespace ObraRia.Tests
         /// <summary>Calls a member of the program's own, private ones included.</summary>
         protected static object Call(object target, string method, params object[] args)
         {
+            Type type = target.GetType();
+            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null)
+            {
+                type = type.BaseType;
+            }
             try
             {
-                return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                return type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                     .Invoke(target, args);
             }
             catch (TargetInvocationException ex)
@@ -186,7 +191,12 @@ namespace ObraRia.Tests
 
         protected static void Set(object target, string field, object value)
         {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+            Type type = target.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null)
+            {
+                type = type.BaseType;
+            }
+            type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).SetValue(target, value);
         }
 
         /// <summary>The items of a combo box (the program's ComboBox shares the framework's name).</summary>
