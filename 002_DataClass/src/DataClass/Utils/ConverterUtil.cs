@@ -136,7 +136,9 @@ namespace DataClass.Utils
             // non-image file returns null.
             try
             {
-                Image image = System.Drawing.Image.FromFile(path);
+                // Read through File, not Image.FromFile: under Mono only File's calls take the
+                // program's backslash paths (MONO_IOMAP).
+                Image image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path)));
                 using (System.IO.MemoryStream mstream = new System.IO.MemoryStream())
                 {
                     image.Save(mstream, System.Drawing.Imaging.ImageFormat.Png);
