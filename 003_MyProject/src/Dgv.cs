@@ -263,6 +263,7 @@ namespace MyProject
             this.bt_edit = PanelButton(this.panel7, "修改", 72, this.bt_edit_Click);
             this.bt_save = PanelButton(this.panel7, "保存", 138, this.bt_save_Click);
             this.bt_delete = PanelButton(this.panel7, "删除", 204, (s, e) => this.bt_delete_Click(s, e));
+            this.bt_save.Enabled = false;
             // 
             // Dgv
             // 

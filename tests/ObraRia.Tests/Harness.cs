@@ -223,6 +223,18 @@ namespace ObraRia.Tests
             Sql("create table 错题汇总 (ID integer primary key autoincrement, 用户ID int, 题目ID int)");
         }
 
+        /// <summary>The vendor server's two databases, its bank holding the subject 数学 with 单选题.</summary>
+        protected static void SystemBank()
+        {
+            Directory.CreateDirectory(Path.Combine(Dir, "server"));
+            Run(Path.Combine(Dir, "server/DbNetExamSytem_new.db"), File.ReadAllText(Path.Combine(Dir, "server/DbNetExamSytem_new.sql")));
+            string bank = Path.Combine(Dir, "server/DbZujuansystem.db");
+            Run(bank, File.ReadAllText(Path.Combine(Dir, "server/DbZujuansystem.sql")));
+            Run(bank, "insert into 系统设置 (标识,内容) values ('01','数学'),('0101','函数'),('010101','定义域')");
+            Run(bank, "insert into 题型设置 (科目,题型,描述,空行) values ('01','单选题','',0)");
+            Run(bank, "insert into 难易度设置 (难易度) values ('容易')");
+        }
+
         /// <summary>Adds questions of a type to 题库 and returns their ids.</summary>
         protected static List<long> Questions(string type, int count, string file = "info.exe")
         {

@@ -37,5 +37,29 @@ namespace ObraRia.Tests
             Assert.Equal(2, Count("select count(*) from 试卷"));
             Assert.Equal("手工生成", Query("select 生成方式 from 试卷管理").Rows[0][0]);
         }
+
+        [Fact]
+        public void SystemBankBasketIsCopiedIntoTheLocalBank()
+        {
+            Subject();
+            SystemBank();
+            Questions("单选题", 3, "server/DbZujuansystem.db");
+            var page = Host(new Frm_Sg1());
+            Assert.Equal("系统自带题库", Get<Control>(page, "comboBox1").Text);
+            int state = Get<DataGridViewColumn>(page, "Col_jiaru").Index;
+            foreach (int row in new[] { 0, 2 })
+            {
+                Call(page, "dataGridView1_CellClick", Get<Control>(page, "dataGridView1"), new DataGridViewCellEventArgs(state, row));
+            }
+            Get<TextBox>(page, "txt_biaoti").Text = "单元测验";
+            Choose(page, "cmb_banshi", "A4竖版");
+            Get<ListControl>(page, "cmb_style").SelectedIndex = 0;
+            Answer = TrialPrompt("继续试用");
+            FileName = Temp("系统手工.docx");
+            Click(page, "btn_Born_Click");
+            Assert.Equal(new[] { "单选题题干1", "单选题题干3" }, Query("select 题目 from 题库 order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString().Replace("<p>", "").Replace("</p>", "")));
+            Assert.Equal(2, Count("select count(*) from 试卷 a inner join 题库 b on a.备注=b.ID"));
+            Assert.Equal(2, Paper(FileName).Count(p => p.Contains("单选题题干")));
+        }
     }
 }

@@ -51,5 +51,27 @@ namespace ObraRia.Tests
                 settings.Select(s => s.Tx + "|" + s.Score + "|" + s.MiaoShu + "|" + s.konghang));
             Assert.Empty(guanli.ParseSettings("", types));
         }
+
+        [Fact]
+        public void AllQuestionsThenAllAnswersSkipTypesWithoutQuestions()
+        {
+            Subject();
+            var ids = Questions("简答题", 2);
+            foreach (long id in ids)
+            {
+                Sql("insert into 试卷 (试卷编号,备注) values ('00007',@0)", id);
+            }
+            var settings = new System.Collections.Generic.List<TxSetting>
+            {
+                new TxSetting { Tx = "单选题", Score = 2 },
+                new TxSetting { Tx = "简答题", Score = 5, MiaoShu = "写出步骤", konghang = 1 }
+            };
+            string file = Temp("全部.docx");
+            DealAsposeWord.Make(true, settings, "3", "00007", "A3横版", "期末考试", "数学", file, false);
+            var paper = Paper(file);
+            Assert.DoesNotContain(paper, p => p.Contains("试用版") || p.Contains("单选题"));
+            Assert.Equal(new[] { "一、简答题（共2题，每题5分，共10分）", "写出步骤", "1．简答题题干1", "", "2．简答题题干2", "", "参考答案",
+                "一、简答题（共2题，每题5分，共10分）", "写出步骤", "1．简答题答案1", "2．简答题答案2" }, paper.Skip(3));
+        }
     }
 }

@@ -116,13 +116,7 @@ namespace ObraRia.Tests
         public void SystemBankQuestionsAreCopiedIntoTheLocalBank()
         {
             Subject();
-            Directory.CreateDirectory(Path.Combine(Dir, "server"));
-            Run(Path.Combine(Dir, "server/DbNetExamSytem_new.db"), File.ReadAllText(Path.Combine(Dir, "server/DbNetExamSytem_new.sql")));
-            string bank = Path.Combine(Dir, "server/DbZujuansystem.db");
-            Run(bank, File.ReadAllText(Path.Combine(Dir, "server/DbZujuansystem.sql")));
-            Run(bank, "insert into 系统设置 (标识,内容) values ('01','数学'),('0101','函数'),('010101','定义域')");
-            Run(bank, "insert into 题型设置 (科目,题型,描述,空行) values ('01','单选题','',0)");
-            Run(bank, "insert into 难易度设置 (难易度) values ('容易')");
+            SystemBank();
             Questions("单选题", 4, "server/DbZujuansystem.db");
             RanFrm page = Page();
             Assert.Equal("系统自带题库", Get<Control>(page, "comboBox1").Text);
