@@ -116,16 +116,7 @@ namespace ObraRia
 
         public override void bt_delete_Click(object sender, EventArgs e)
         {
-            if (rowIndex < 0)
-            {
-                DialogUtil.Tip("请选择一条记录！");
-                return;
-            }
-            if (DialogUtil.Confim("您确定要删除吗？"))
-            {
-                MyMc.getsqlcom("delete from 题库 where id=@0", id);
-                ini();
-            }
+            DeleteRow("题库");
         }
 
         private void bt_import_Click(object sender, EventArgs e)

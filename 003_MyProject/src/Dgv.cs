@@ -105,6 +105,23 @@ namespace MyProject
         {
         }
 
+        /// <summary>
+        /// Deletes the chosen row of table by its id, after asking, and reloads.
+        /// </summary>
+        protected void DeleteRow(string table)
+        {
+            if (rowIndex < 0)
+            {
+                DialogUtil.Tip("请选择一条记录！");
+                return;
+            }
+            if (DialogUtil.Confim("您确定要删除吗？"))
+            {
+                MyMc.getsqlcom("delete from " + table + " where id=@0", id);
+                ini();
+            }
+        }
+
         protected void SetEditing(bool editing)
         {
             foreach (Control control in group_userinfo.Controls)
