@@ -33,7 +33,7 @@ namespace RegClass
     public class SoftReg
     {
         //本机的注册码和试用次数保存在程序目录下
-        private static string RegFile { get { return Application.StartupPath + "/reg.ini"; } }
+        internal static string RegFile { get { return Application.StartupPath + "/reg.ini"; } }
 
         /// <summary>
         /// This machine's code: the first 16 characters of the MD5 of its name and the user's.
@@ -61,11 +61,8 @@ namespace RegClass
         /// </summary>
         public int tishi()
         {
-            var ini = new Ini(RegFile);
-            int used;
-            int.TryParse(ini.ReadValue("试用", "count"), out used);
-            used++;
-            ini.WriteValue("试用", "count", used.ToString());
+            int used = Used() + 1;
+            new Ini(RegFile).WriteValue("试用", "count", used.ToString());
             return used;
         }
 
@@ -103,7 +100,7 @@ namespace RegClass
             }
             if (LicenceServer.Verify(txt_machine.Text, txt_code.Text.Trim()))
             {
-                new Ini(Application.StartupPath + "/reg.ini").WriteValue("注册", "code", txt_code.Text.Trim());
+                new Ini(SoftReg.RegFile).WriteValue("注册", "code", txt_code.Text.Trim());
                 PublicRegVar.boolreg = true;
                 DialogUtil.Tip("注册成功，请重新启动软件！");
                 Close();
