@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using NPOI.XWPF.UserModel;
 using Xunit;
@@ -17,35 +16,11 @@ namespace ObraRia.Tests
         private ImportWordFrm Open(string file)
         {
             Subject();
-            ImportWordFrm form = NewImportForm();
+            var form = new ImportWordFrm();
             form.Show();
             Application.DoEvents();
             FileName = file;
-            try
-            {
-                Click(form, "btnFile_Click");
-            }
-            catch (NullReferenceException)
-            {
-                // Mono's WebBrowser has no engine, so the preview (webBrowser1.Document) is missing.
-            }
-            return form;
-        }
-
-        // Mono's WebBrowser has no engine, and the form's constructor fails where it sets webhtml.Url.
-        // The test builds the form as that constructor does, less the browser settings.
-        private static ImportWordFrm NewImportForm()
-        {
-            var form = (ImportWordFrm)FormatterServices.GetUninitializedObject(typeof(ImportWordFrm));
-            typeof(Paway.Windows.Forms._360Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
-            Set(form, "MyMC", new DataClass.MyModule());
-            Set(form, "fileDlg", new OpenFileDialog());
-            Set(form, "filename", "");
-            Set(form, "rowIndex", -1);
-            Call(form, "InitializeComponent");
-            Set(form, "url", Dir + "\\system\\index.html");
-            Set(form, "ViewHtml", DataClass.Utils.FileHelper.ReadFile(Dir + "\\system\\index.html"));
-            Get<TabPage>(form, "tabPage2").Parent = null;
+            Click(form, "btnFile_Click");
             return form;
         }
 
@@ -73,6 +48,9 @@ namespace ObraRia.Tests
         public void WordQuestionsAreDetectedImportedAndExported()
         {
             ImportWordFrm form = Open(Docx());
+            // 源码 shows the page the file was turned into.
+            Click(form, "toolbtn_updata_Click");
+            Assert.Contains("下列哪个数是偶数", Get<RichTextBox>(form, "richTextBox1").Text);
             Click(form, "btn_jiance_Click");
             DataTable rows = Get<DataTable>(form, "tblDatas");
             Assert.Equal(2, rows.Rows.Count);
