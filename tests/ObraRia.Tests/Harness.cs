@@ -152,18 +152,28 @@ namespace ObraRia.Tests
             return page;
         }
 
+        private const BindingFlags Declared = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+        /// <summary>The member of target's class, or of the nearest base class that declares it.</summary>
+        private static T Member<T>(object target, string name, Func<Type, T> lookup) where T : MemberInfo
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                T member = lookup(type);
+                if (member != null)
+                {
+                    return member;
+                }
+            }
+            throw new MissingMemberException(target.GetType().Name, name);
+        }
+
         /// <summary>Calls a member of the program's own, private ones included.</summary>
         protected static object Call(object target, string method, params object[] args)
         {
-            Type type = target.GetType();
-            while (type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null)
-            {
-                type = type.BaseType;
-            }
             try
             {
-                return type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                    .Invoke(target, args);
+                return Member(target, method, t => t.GetMethod(method, Declared)).Invoke(target, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -178,25 +188,12 @@ namespace ObraRia.Tests
 
         protected static T Get<T>(object target, string field)
         {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (info != null)
-                {
-                    return (T)info.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, field);
+            return (T)Member(target, field, t => t.GetField(field, Declared)).GetValue(target);
         }
 
         protected static void Set(object target, string field, object value)
         {
-            Type type = target.GetType();
-            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null)
-            {
-                type = type.BaseType;
-            }
-            type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).SetValue(target, value);
+            Member(target, field, t => t.GetField(field, Declared)).SetValue(target, value);
         }
 
         /// <summary>The items of a combo box (the program's ComboBox shares the framework's name).</summary>

@@ -8,6 +8,16 @@ namespace ObraRia.Tests
     /// <summary>手工组卷 (Frm_Sg1): the basket filled from the question list, then the paper.</summary>
     public class ManualPaperTests : ProgramTest
     {
+        /// <summary>The user clicks 加入试卷 / 移出试卷 in the 操作 column of these rows, in turn.</summary>
+        private static void ClickBasket(Frm_Sg1 page, params int[] rows)
+        {
+            int state = Get<DataGridViewColumn>(page, "Col_jiaru").Index;
+            foreach (int row in rows)
+            {
+                Call(page, "dataGridView1_CellClick", Get<Control>(page, "dataGridView1"), new DataGridViewCellEventArgs(state, row));
+            }
+        }
+
         [Fact]
         public void ThreeInTheBasketOneOutWritesTwoQuestions()
         {
@@ -16,12 +26,7 @@ namespace ObraRia.Tests
             var page = Host(new Frm_Sg1());
             var list = Get<DataTable>(page, "dtTemp");
             Assert.Equal(4, list.Rows.Count);
-            // The user clicks 加入试卷 / 移出试卷 in the 操作 column.
-            int state = Get<DataGridViewColumn>(page, "Col_jiaru").Index;
-            foreach (int row in new[] { 0, 1, 2, 1 })
-            {
-                Call(page, "dataGridView1_CellClick", Get<Control>(page, "dataGridView1"), new DataGridViewCellEventArgs(state, row));
-            }
+            ClickBasket(page, 0, 1, 2, 1);
             Assert.Equal(2, page.datatable.Rows.Count);
             Assert.Equal(new[] { "移出试卷", "加入试卷", "移出试卷", "加入试卷" }, list.Rows.Cast<DataRow>().Select(r => r["状态"].ToString()));
 
@@ -46,11 +51,7 @@ namespace ObraRia.Tests
             Questions("单选题", 3, "server/DbZujuansystem.db");
             var page = Host(new Frm_Sg1());
             Assert.Equal("系统自带题库", Get<Control>(page, "comboBox1").Text);
-            int state = Get<DataGridViewColumn>(page, "Col_jiaru").Index;
-            foreach (int row in new[] { 0, 2 })
-            {
-                Call(page, "dataGridView1_CellClick", Get<Control>(page, "dataGridView1"), new DataGridViewCellEventArgs(state, row));
-            }
+            ClickBasket(page, 0, 2);
             Get<TextBox>(page, "txt_biaoti").Text = "单元测验";
             Choose(page, "cmb_banshi", "A4竖版");
             Get<ListControl>(page, "cmb_style").SelectedIndex = 0;
