@@ -55,8 +55,7 @@ namespace ObraRia.Tests
         [Fact]
         public void OnlineTheVendorDatabaseTakesTheLogs()
         {
-            Directory.CreateDirectory(Path.Combine(Dir, "server"));
-            Run(Path.Combine(Dir, "server/DbNetExamSytem_new.db"), File.ReadAllText(Path.Combine(Dir, "server/DbNetExamSytem_new.sql")));
+            SystemBank();
             Assert.True(Myclass.boolConnect());
             LogHelper.Append("随机组卷-自建题库");
             Assert.Equal("随机组卷-自建题库", new Myclass().getsqldata("select detail from LogFile"));

@@ -92,10 +92,8 @@ namespace ObraRia.Tests
             // Offline the version check says so; online it shows the latest version.
             Click(main, "toolStripStatusLabel9_Click");
             Assert.Equal("网络连接不正常，请联网后再试！", Messages.Last());
-            Directory.CreateDirectory(Path.Combine(Dir, "server"));
-            string vendor = Path.Combine(Dir, "server/DbNetExamSytem_new.db");
-            Run(vendor, File.ReadAllText(Path.Combine(Dir, "server/DbNetExamSytem_new.sql")));
-            Run(vendor, "insert into 软件版本管理 (软件名称,版本号) values (@0,'1.1.0')", RegClass.PublicRegVar.SoftName);
+            SystemBank();
+            Run(Path.Combine(Dir, "server/DbNetExamSytem_new.db"), "insert into 软件版本管理 (软件名称,版本号) values (@0,'1.1.0')", RegClass.PublicRegVar.SoftName);
             string latest = null;
             Answer = form =>
             {
