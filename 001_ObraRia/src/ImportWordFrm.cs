@@ -127,8 +127,9 @@ namespace ObraRia
                     return;
                 }
                 // The content is wrapped in a quesContent div for the template's styling. isDocx
-                // tells ChangeImgPath whether image paths come from the conversion.
-                html = string.Format("<div class='quesContent'>{0}</div>", DealHtml.ChangeImgPath(html, isDocx, Application.StartupPath));
+                // tells ChangeImgPath whether image paths come from the conversion (beside the
+                // program) or from the HTML file itself (beside that file).
+                html = string.Format("<div class='quesContent'>{0}</div>", DealHtml.ChangeImgPath(html, isDocx, isDocx ? Application.StartupPath : filename));
                 this.webBrowser1.Document.Write(this.ViewHtml + html);
                 this.webBrowser1.Refresh();
 
@@ -503,6 +504,11 @@ namespace ObraRia
             int rowIndex = this.dataGridView1.CurrentRow.Index;
             this.list?.RemoveAt(rowIndex);
             this.tblDatas.Rows.RemoveAt(rowIndex);
+            // The row the grid moves to is shown, and an edit saved from the page goes to it.
+            if (this.tblDatas.Rows.Count > 0)
+            {
+                this.dataGridView1_CellClick(sender, null);
+            }
             DialogUtil.Tip("删除成功!");
         }
 

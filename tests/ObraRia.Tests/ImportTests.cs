@@ -56,6 +56,9 @@ namespace ObraRia.Tests
             Assert.Equal(2, rows.Rows.Count);
             Assert.Contains("偶数", rows.Rows[0]["题目"].ToString());
             Assert.Equal("B", rows.Rows[0]["答案"]);
+            // Only the bracketed answer is emptied: the option "B．2" keeps its letter.
+            Assert.Contains("（）", rows.Rows[0]["题目"].ToString());
+            Assert.Contains("B．2", rows.Rows[0]["题目"].ToString());
             Assert.Contains("三角形", rows.Rows[1]["题目"].ToString());
             Assert.Contains("src=\"data:image/", rows.Rows[1]["题目"].ToString());
             Assert.Equal("6", rows.Rows[1]["答案"]);
@@ -80,8 +83,12 @@ namespace ObraRia.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "题目.html");
             File.WriteAllText(file, "<html><body><div><p>一、判断题</p><p>1、地球是圆的。（√）</p><p>二、简答题</p>"
-                + "<p>2、简述勾股定理。</p><p>直角三角形中。</p><p>答：两直角边的平方和等于斜边的平方。</p></div></body></html>");
+                + "<p>2、简述勾股定理。</p><p>直角三角形中。<img src=\"勾股.png\"></p><p>答：两直角边的平方和等于斜边的平方。</p></div></body></html>");
+            new Bitmap(20, 10).Save(Path.Combine(Path.GetTempPath(), "勾股.png"), ImageFormat.Png);
             ImportWordFrm form = Open(file);
+            // The preview finds the picture beside the HTML file.
+            Click(form, "toolbtn_updata_Click");
+            Assert.Contains(Path.GetDirectoryName(file) + "\\勾股.png", Get<RichTextBox>(form, "richTextBox1").Text);
             Get<CheckBox>(form, "checkBox1").Checked = true;
             Click(form, "btn_jiance_Click");
             DataTable rows = Get<DataTable>(form, "tblDatas");
@@ -96,6 +103,17 @@ namespace ObraRia.Tests
             Click(form, "btnImportWord_Click");
             Assert.Equal("第1题没有题目，不能导入！", Messages.Last());
             Assert.Equal(0, Count("select count(*) from 题库"));
+
+            // The first row is shown and deleted: the page then shows the row after it, and an
+            // edit saved from the page goes to that row.
+            var webhtml = Get<Control>(form, "webhtml");
+            Func<string> shown = () => (string)webhtml.GetType().GetProperty("DocumentText").GetValue(webhtml);
+            Assert.Contains("地球是圆的", shown());
+            Click(form, "btn_del_Click");
+            Assert.Equal("删除成功!", Messages.Last());
+            Assert.Contains("简述勾股定理", shown());
+            form.SaveSet("{\"QuesContent\":\"简述勾股定理的内容。\",\"Answer\":\"a²+b²=c²\"}");
+            Assert.Equal(new object[] { "简答题", "简述勾股定理的内容。", "a²+b²=c²" }, rows.Rows.Cast<DataRow>().Select(r => r.ItemArray.Skip(1)).Single());
         }
     }
 }

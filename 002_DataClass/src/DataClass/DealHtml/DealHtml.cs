@@ -49,6 +49,11 @@ namespace DataClass.DealHtml
         }
         public static string GetSuffix(string fileUpload)
         {
+            // A name without a dot has no suffix.
+            if (fileUpload.LastIndexOf('.') < 0)
+            {
+                return "";
+            }
             return fileUpload.Substring(fileUpload.LastIndexOf('.'), fileUpload.Length - fileUpload.LastIndexOf('.'));
         }
 
@@ -81,8 +86,10 @@ namespace DataClass.DealHtml
                             .Replace("data:image/jpeg;base64,", "");
                         MemoryStream MStream = new MemoryStream(Convert.FromBase64String(strsouce));
                         Bitmap bmp = new Bitmap(MStream);
-                        string strfilename = string.Format("{0:yyyyMMddHHmmssffff}", DateTime.Now) + ".png";
+                        // The picture's index keeps two pictures saved within one clock tick apart.
+                        string strfilename = string.Format("{0:yyyyMMddHHmmssffff}", DateTime.Now) + j + ".png";
                         bmp.Save(path + strfilename, ImageFormat.Png);
+                        bmp.Dispose();
                         MStream.Close();
                         MStream.Dispose();
                         picNodes[j].Attributes["src"].Value = strfilename;
@@ -95,7 +102,7 @@ namespace DataClass.DealHtml
                         }
                         else
                         {
-                            string strfilename = string.Format("{0:yyyyMMddHHmmssffff}", DateTime.Now) + GetSuffix(picNodes[j].Attributes["src"].Value);
+                            string strfilename = string.Format("{0:yyyyMMddHHmmssffff}", DateTime.Now) + j + GetSuffix(picNodes[j].Attributes["src"].Value);
                             if (File.Exists(strsouce))
                             {
                                 File.Copy(strsouce, path + strfilename, true);
@@ -207,7 +214,7 @@ namespace DataClass.DealHtml
                 string[] s = node.Attributes["src"].Value.Split('/');
                 if (s != null && s.Length > 1)
                 {
-                    imgname = s[1];
+                    imgname = s[s.Length - 1];
                 }
                 string strfilename = string.Format("{0:yyyyMMddHHmmssffff}", DateTime.Now) + imgname;
                 string oldpath = node.Attributes["src"].Value;
@@ -338,7 +345,7 @@ namespace DataClass.DealHtml
                     }
                     else
                     {
-                        nodes[i].Attributes["src"].Value = Path.GetDirectoryName(filepath) +"\\"+ nodes[i].Attributes["src"].Value;
+                        nodes[i].Attributes["src"].Value = Path.GetDirectoryName(wordfilepath) +"\\"+ nodes[i].Attributes["src"].Value;
                     }
 
                 }

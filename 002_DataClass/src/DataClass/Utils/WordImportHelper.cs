@@ -47,25 +47,26 @@ namespace DataClass.Utils
                     else
                     {
                         // The first and last characters of the answer are dropped, so "(A)"
-                        // becomes "A", and that text is removed from the question. A value under 2
+                        // becomes "A", and the bracketed answer in the question is emptied to "()";
+                        // the same letter elsewhere in the question stays. A value under 2
                         // characters throws, and the whole import returns null. Answers before the
                         // first question are ignored.
                         if (itemRegModal.Name== "单选题答案"&&item!=null)
                         {
                             item.答案 = itemRegModal.RegValue.Substring(1,itemRegModal.RegValue.Length-2);
-                            item.题目 = item.题目.Replace(item.答案,"");
+                            item.题目 = item.题目.Replace(itemRegModal.RegValue, itemRegModal.RegValue.Remove(1, item.答案.Length));
                             continue;
                         }
                         if (itemRegModal.Name == "判断题答案" && item != null)
                         {
                             item.答案 = itemRegModal.RegValue.Substring(1, itemRegModal.RegValue.Length - 2);
-                            item.题目 = item.题目.Replace(item.答案, "");
+                            item.题目 = item.题目.Replace(itemRegModal.RegValue, itemRegModal.RegValue.Remove(1, item.答案.Length));
                             continue;
                         }
                         if (itemRegModal.Name == "多选题答案" && item != null)
                         {
                             item.答案 = itemRegModal.RegValue.Substring(1, itemRegModal.RegValue.Length - 2);
-                            item.题目 = item.题目.Replace(item.答案, "");
+                            item.题目 = item.题目.Replace(itemRegModal.RegValue, itemRegModal.RegValue.Remove(1, item.答案.Length));
                             continue;
                         }
                         // Other names are copied as strings into the property of T with the same
@@ -138,7 +139,7 @@ namespace DataClass.Utils
                 }
 
                 object objFileName = filePath; //(文件路径)
-                string htmlFileName = DateTime.Now.ToString("yyyyMMddHHmmssss") + ".html";
+                string htmlFileName = DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".html";
                 savePath = RootTmpFilepath + htmlFileName;
                 object objHtmlFile = savePath;
                 //可选参数用System.Reflection.Missing.Value代替  
@@ -190,8 +191,10 @@ namespace DataClass.Utils
             }
             catch (Exception e)
             {
-                // The COM object is released and the real error logged. The caller gets only a
-                // generic message.
+                // Word is quit without saving and the COM object released, so no Word process is
+                // left running, and the real error logged. The caller gets only a generic message.
+                object noSave = false, none = System.Reflection.Missing.Value;
+                word.Quit(ref noSave, ref none, ref none);
                 Marshal.FinalReleaseComObject(word);
                 LogHelper.AppendLog(e);
                
@@ -246,7 +249,7 @@ namespace DataClass.Utils
                         }
                         if (itemRegDic.IsOnlyGetText)
                         {
-                            regValue = regValue.Replace("/r/n", "");
+                            regValue = regValue.Replace("\r\n", "");
                             regValue = regValue.Replace("&nbsp;", "");
                             regValue = regValue.Trim();
                         }
