@@ -276,9 +276,9 @@ namespace ObraRia
                 else
                 {
                     int maxid = 0;
-                    string sql0 = "SELECT MAX(ID) FROM(SELECT TOP " + pageSize1 + " a.ID FROM 题库 a inner join 错题汇总 b on (a.id=b.题目id and b.用户id=" + userid + " and a.科目='" + comboBox4.Text + "' " + str + "))";
+                    string sql0 = "SELECT MAX(ID) FROM(SELECT TOP " + pageSize1 + " a.ID FROM 题库 a inner join 错题汇总 b on (a.id=b.题目id and b.用户id=" + userid + " and a.科目='" + comboBox4.Text + "' " + str + ") ORDER BY a.ID) AS TEMP1";
                     int.TryParse(MyMC.getnumsql(sql0)?.ToString(), out maxid);
-                    str1 = "SELECT TOP " + pageSize + " a.id,序号,题目类型,题目,答案 FROM  题库 a inner join 错题汇总 b on (a.id=b.题目id and b.用户id=" + userid + " and a.ID> " + maxid + ")";
+                    str1 = "SELECT TOP " + pageSize + " a.id,序号,题目类型,题目,答案 FROM  题库 a inner join 错题汇总 b on (a.id=b.题目id and b.用户id=" + userid + " and a.科目='" + comboBox4.Text + "' " + str + " and a.ID> " + maxid + ") ORDER BY a.ID";
                 }
             }
             else
@@ -286,16 +286,16 @@ namespace ObraRia
                 if (pageCount <= 1 || pageCurrent == 1)
                 {
                     str1 = "SELECT  TOP " + pageSize + "   id,序号,题目类型,题目,答案 FROM  题库  where 科目='" +
-                           comboBox4.Text + "'  " + str;
+                           comboBox4.Text + "'  " + str + " ORDER BY ID";
                 }
                 else
                 {
                     str1 =
                         "SELECT TOP " +
                         pageSize +
-                        " id,序号,题目类型,题目,答案 FROM  题库 WHERE ID> (SELECT max(ID) FROM(SELECT TOP " +
+                        " id,序号,题目类型,题目,答案 FROM  题库 WHERE 科目='" + comboBox4.Text + "' and ID> (SELECT max(ID) FROM(SELECT TOP " +
                         pageSize1 + " ID FROM 题库 where 科目='" + comboBox4.Text + "' " + str +
-                        "ORDER BY ID) AS TEMP1) " + str;
+                        "ORDER BY ID) AS TEMP1) " + str + " ORDER BY ID";
                 }
             }
             dtTemp = MyMC.getDataTable(str1);
@@ -416,7 +416,8 @@ namespace ObraRia
             string sqltixin = "select * from 题型设置 where 科目='" + str_flag + "' order by id ";
             cmb_tixing.Items.Clear();
 
-            group_score.Controls.Clear();
+            // The old score controls are disposed, which also takes them out of the group.
+            while (group_score.Controls.Count > 0) group_score.Controls[0].Dispose();
             DataTable dt_tixing = MyMC.getDataTable(sqltixin);
             for (int i = 0; i < dt_tixing?.Rows.Count; i++)
             {
@@ -554,7 +555,8 @@ namespace ObraRia
                         dr["题型"] = temp;
                         dr["题目"] = dtTemp.Rows[rowIndex]["题目"].ToString();
                         dr["答案"] = dtTemp.Rows[rowIndex]["答案"].ToString();
-                        dr["难易程度"] = cmbLevel.Text;
+                        // The question's own level, which the 全部 filter does not tell.
+                        dr["难易程度"] = MyMC.getDataTable("select 难易程度 from 题库 where id=@0", id_timu).Rows[0]["难易程度"].ToString();
                         dr["章节"] = str_zhangjie;
                         dr["知识点"] = str_zhishidian;
                         dr["科目"] = comboBox4.Text;

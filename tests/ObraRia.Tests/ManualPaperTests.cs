@@ -62,5 +62,25 @@ namespace ObraRia.Tests
             Assert.Equal(2, Count("select count(*) from 试卷 a inner join 题库 b on a.备注=b.ID"));
             Assert.Equal(2, Paper(FileName).Count(p => p.Contains("单选题题干")));
         }
+
+        [Fact]
+        public void TheSecondPageKeepsToTheSubjectAndToThePersonsWrongQuestions()
+        {
+            Subject();
+            // 150 questions of 数学, then 20 of 语文 under the same chapter, type and level, all of
+            // them wrong questions of 张三.
+            Sql("with recursive n(i) as (select 1 union all select i+1 from n where i<170) insert into 题库 (科目,题目类型,章节,难易程度,知识点,题目,答案) "
+                + "select case when i<=150 then '数学' else '语文' end,'单选题','函数','容易','定义域','题'||i,'答'||i from n");
+            Sql("insert into 用户管理 (姓名) values ('张三')");
+            Sql("insert into 错题汇总 (用户ID,题目ID) select 1,ID from 题库");
+            var page = Host(new Frm_Sg1());
+            Click(page, "btn_down_Click");
+            Assert.Equal(Enumerable.Range(101, 50).Select(i => "题" + i), Get<DataTable>(page, "dtTemp").Rows.Cast<DataRow>().Select(r => r["题目"].ToString()));
+            Choose(page, "comboBox1", "错题库");
+            Choose(page, "cmb_name", "张三");
+            Click(page, "btn_down_Click");
+            Assert.Equal(Enumerable.Range(101, 50).Select(i => "题" + i), Get<DataTable>(page, "dtTemp").Rows.Cast<DataRow>().Select(r => r["题目"].ToString()));
+            Assert.Empty(Messages);
+        }
     }
 }
