@@ -94,8 +94,8 @@ namespace ObraRia
             LogHelper.AppendLog("随机组卷-添加题型");
             // The subject is locked once a type row exists, because every row must share it. It is
             // unlocked when the list empties or by 全部移除.
-            cmb_kemu.Enabled = false;
             AddTxSet();
+            cmb_kemu.Enabled = setList == null || setList.Count == 0;
         }
 
         private void btnBorn_Click(object sender, EventArgs e)
@@ -231,6 +231,9 @@ namespace ObraRia
                 cmb_Level.SelectedIndex = 0;
             }
             setList = new List<试卷题型设置>();
+            // The rows of the bank before are gone, and so is the subject's lock.
+            dataGridView1.DataSource = null;
+            cmb_kemu.Enabled = true;
         }
 
         ///<summary>
@@ -315,6 +318,8 @@ namespace ObraRia
                 setList.Add(model);
             }
             model.个数 += (int)num_geshu.Value;
+            // A repeated row asks for no more than the bank holds for it.
+            model.个数 = Math.Min(model.个数, sumnum);
 
             // The list raises no change events, so the grid is unbound and rebound to show
             // additions.
@@ -527,7 +532,8 @@ namespace ObraRia
 
             // Score controls are rebuilt for each subject, one per type row. Each Tag holds the
             // type name that MakePaer reads back. Bottom docking stacks them.
-            group_score.Controls.Clear();
+            // The old score controls are disposed, which also takes them out of the group.
+            while (group_score.Controls.Count > 0) group_score.Controls[0].Dispose();
             cmbType.Items.Clear();
             DataTable dt_num = MyMC.getDataTable("select * from 题型设置 where 科目='" + SqlText(str_flag) + "' order by id");
 

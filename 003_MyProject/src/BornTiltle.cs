@@ -55,13 +55,12 @@ namespace MyProject
 				for (int j = 0; j < dataTable?.Rows.Count; j++)
 				{
 					var row = dataTable.Rows[j];
-					// Once a row fills an "any" setting, item keeps that value, so every later row
-					// in this table gets the first row's type, chapter, difficulty and topic; the
-					// setting object passed in is also changed.
-					item.题型 = item.题型 == "任意类型" ? row["题目类型"]?.ToString() : item.题型;
-					item.章节 = item.章节 == "任意章节" ? row["章节"]?.ToString() : item.章节;
-					item.难易程度 = item.难易程度 == "任意难度" ? row["难易程度"]?.ToString() : item.难易程度;
-					item.知识点 = item.知识点 == "任意知识点" ? row["知识点"]?.ToString() : item.知识点;
+					// An "any" setting takes each row's own type, chapter, difficulty and topic; the
+					// setting itself is left as it is for the rows after it.
+					string 题型 = item.题型 == "任意类型" ? row["题目类型"]?.ToString() : item.题型;
+					string 章节 = item.章节 == "任意章节" ? row["章节"]?.ToString() : item.章节;
+					string 难易程度 = item.难易程度 == "任意难度" ? row["难易程度"]?.ToString() : item.难易程度;
+					string 知识点 = item.知识点 == "任意知识点" ? row["知识点"]?.ToString() : item.知识点;
 					string sqlstr = "insert into 题库 (序号,科目,题目类型,章节,难易程度,知识点,题目,答案) values(@0,@1,@2,@3,@4,@5,@6,@7)";
 					// Images in the question and answer HTML are saved under the subject before
 					// insertion.
@@ -70,7 +69,7 @@ namespace MyProject
 					listByo.Add(new SqlStrParameter()
 					{
 						strsql = sqlstr,
-						pram = new string[] { (j + 1).ToString(), item.科目, item.题型, item.章节, item.难易程度, item.知识点, quesHtml, ansHtml }
+						pram = new string[] { (j + 1).ToString(), item.科目, 题型, 章节, 难易程度, 知识点, quesHtml, ansHtml }
 					});
 				}
 			}

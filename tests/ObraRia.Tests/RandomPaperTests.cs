@@ -118,12 +118,16 @@ namespace ObraRia.Tests
             Subject();
             SystemBank();
             Questions("单选题", 4, "server/DbZujuansystem.db");
+            Run(Path.Combine(Dir, "server/DbZujuansystem.db"), "update 题库 set 难易程度='困难' where ID % 2 = 0");
             RanFrm page = Page();
             Assert.Equal("系统自带题库", Get<Control>(page, "comboBox1").Text);
+            // Three of two easy and two hard questions, drawn at any level, keep their own levels.
+            Choose(page, "cmb_Level", "任意难度");
             AddRow(page, "单选题", 3);
             string file = Temp("系统题库.docx");
             Write(page, file, 0);
             Assert.Equal(3, Count("select count(*) from 题库"));
+            Assert.Equal(2, Count("select count(distinct 难易程度) from 题库"));
             Assert.Equal(3, Count("select count(*) from 试卷 a inner join 题库 b on a.备注=b.ID"));
             Assert.Equal(3, Paper(file).Count(p => p.Contains("单选题题干")));
         }
