@@ -30,9 +30,14 @@ namespace DataClass
                         if (dataTable.Rows[i]["照片"] != DBNull.Value)
                         {
                             // The stream is closed right after loading. GDI+ images read from a
-                            // stream may need that stream later when they are drawn or saved.
+                            // stream may need that stream later when they are drawn or saved, so
+                            // the image is copied out of it first.
                             MemoryStream ml = new MemoryStream((byte[])dataTable.Rows[i]["照片"]);
-                            Image image = Image.FromStream(ml);
+                            Image image;
+                            using (Image loaded = Image.FromStream(ml))
+                            {
+                                image = new Bitmap(loaded);
+                            }
                             ml.Close();
                             ml.Dispose();
                             imagelists.Add(int.Parse(dataTable.Rows[i]["id"].ToString()), image);

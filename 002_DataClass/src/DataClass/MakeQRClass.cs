@@ -53,7 +53,7 @@ namespace DataClass
                 response1.GetResponseStream();
                 //识别码保存路径
                 byte[] bu = new byte[1024];
-                Stream sw = CreateFile(@Application.StartupPath + "\\" + savename + ".jpg");
+                using Stream sw = CreateFile(@Application.StartupPath + "\\" + savename + ".jpg");
                 Stream sr = response1.GetResponseStream();
                 int num = 0;
                 // The image is copied in 1024-byte chunks until Read returns 0.
@@ -69,9 +69,9 @@ namespace DataClass
                 sr.Close();
                 sw.Dispose();
                 sr.Dispose();
-                // Image.FromFile keeps the file locked until the image is disposed, so the next
-                // call that writes to the same path can fail and fall back to the built-in image.
-                return Image.FromFile(@Application.StartupPath + "\\" + savename + ".jpg");
+                // Read through a copy in memory, not Image.FromFile, which would keep the file
+                // locked until the image is disposed, so that the next call can write it again.
+                return Image.FromStream(new MemoryStream(File.ReadAllBytes(@Application.StartupPath + "\\" + savename + ".jpg")));
             }
             catch (Exception)
             {

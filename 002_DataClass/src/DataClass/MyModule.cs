@@ -488,7 +488,9 @@ namespace DataClass
                                     dm.Parameters.Add(parm);
                                 }
                             }
-                            objlist.Add(dm.ExecuteScalar());
+                            object value = dm.ExecuteScalar();
+                            tran.Commit();
+                            objlist.Add(value);
                         }
                         catch (Exception ex)
                         {
@@ -840,7 +842,8 @@ namespace DataClass
             System.Type objClassType;
             objClassType = System.Type.GetTypeFromProgID("JRO.JetEngine");
             //调用压缩的方法
-            object[] objParam = new object[2] { M_str_sqlcon, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strtempFile + ";Jet OLEDB:Engine Type=5" };
+            // The source is the given file, opened with this instance's provider and password.
+            object[] objParam = new object[2] { System.Text.RegularExpressions.Regex.Replace(M_str_sqlcon, "Data Source=[^;]*", m => "Data Source=" + strMdbName), "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strtempFile + ";Jet OLEDB:Engine Type=5" };
 
             //获得类型实例
             object instance = Activator.CreateInstance(objClassType);
@@ -892,6 +895,10 @@ namespace DataClass
             try
             {
                 Microsoft.Office.Interop.Word.Application app = (Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+                // Only the check needs it: Word is quit and released, so no process is left.
+                object missing = System.Reflection.Missing.Value;
+                app.Quit(ref missing, ref missing, ref missing);
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(app);
             }
             catch (Exception)
             {

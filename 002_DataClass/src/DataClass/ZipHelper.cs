@@ -114,11 +114,18 @@ namespace DataClass
             ZipOutputStream zipStream = new ZipOutputStream(File.Create(ZipedFile));
             zipStream.SetLevel(6);
             zipStream.Password = Password;
-            // An empty parent name places the folder at the root of the archive.
-            bool res = ZipFileDictory(FolderToZip, zipStream, "");
-
-            zipStream.Finish();
-            zipStream.Close();
+            // An empty parent name places the folder at the root of the archive. The archive is
+            // finished and closed even when the folder's files can't be read.
+            bool res;
+            try
+            {
+                res = ZipFileDictory(FolderToZip, zipStream, "");
+            }
+            finally
+            {
+                zipStream.Finish();
+                zipStream.Close();
+            }
 
             return res;
         }
@@ -249,7 +256,7 @@ namespace DataClass
                     {
                         string zipedName = theEntry.Name;
 
-                        if (zipedName.StartsWith("/") || zipedName.StartsWith("/"))
+                        if (zipedName.StartsWith("/") || zipedName.StartsWith("\\"))
                             zipedName = zipedName.Substring(1, zipedName.Length - 1);
 
                         // The leading slash is removed first because Path.Combine treats a rooted
@@ -270,7 +277,9 @@ namespace DataClass
                             Directory.CreateDirectory(strDirectory);
                             continue;
                         }
-                        // File.Create overwrites any existing file with the same name.
+                        // File.Create overwrites any existing file with the same name. Its folder is
+                        // made first, as an archive need not hold an entry for each folder.
+                        Directory.CreateDirectory(Path.GetDirectoryName(strDirectory));
                         streamWriter = File.Create(strDirectory);
 
                         // The entry is copied in 2048-byte chunks until Read returns 0 at the end

@@ -41,9 +41,8 @@ namespace DataClass.CheckString
             try
             {
                 List<string> strlist = new List<string>();//这个数据用来存储拼接数据用的
-                // ToCharArray splits on '\r' and '\n' separately, so each CRLF yields an empty
-                // entry between them: "a\r\nb" gives "a", "", "b".
-                string[] strarray = strcontent.Split(Environment.NewLine.ToCharArray());//截取所有换行的数据
+                // A CRLF or a lone LF ends a paragraph: "a\r\nb" gives "a", "b".
+                string[] strarray = strcontent.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);//截取所有换行的数据
                 int count = strarray.Length;
                 // Split always returns at least one element, so any non-null input returns the
                 // list. A null input throws inside the try, shows the message and returns null.
@@ -100,10 +99,9 @@ namespace DataClass.CheckString
         /// <returns></returns>
         public static bool validatePhone(string strPhone)
         {
-            // The pattern is not anchored, so it may match anywhere: any text containing
-            // "010-12345678" passes. It expects a 3–4 digit area code, an optional dash, then 7–8
-            // digits.
-            string expression = @"\d{3,4}-{0,1}\d{7,8}";
+            // The whole text must be the number: a 3–4 digit area code, an optional dash, then 7–8
+            // digits, as in "010-12345678".
+            string expression = @"^\d{3,4}-{0,1}\d{7,8}$";
             return Regex.IsMatch(strPhone, expression);
         }
 
@@ -115,8 +113,8 @@ namespace DataClass.CheckString
         /// <returns></returns>
         public static bool IsHandset(string str_handset)
         {
-            // Anchored only at the start, so characters after the matched digits are allowed.
-            return Regex.IsMatch(str_handset, @"^[1]+[3,4,5,6,7,8,9]+\d{9}");
+            // Anchored at both ends, so no characters may follow the number.
+            return Regex.IsMatch(str_handset, @"^[1]+[3,4,5,6,7,8,9]+\d{9}$");
         }
         /// <summary>
         /// 验证是否为QQ号码
@@ -137,19 +135,19 @@ namespace DataClass.CheckString
         /// <returns></returns>
         public bool IsChinese(string str_handset)
         {
-            // Only the first character decides. The result is false when it lies in 0x4E00–0x9FBB
-            // and true otherwise; an empty string returns true.
+            // Only the first character decides. The result is true when it lies in 0x4E00–0x9FBB
+            // and false otherwise; an empty string returns true.
             char[] nanjing = str_handset.ToCharArray();
 
             for (int i = 0; i < nanjing.Length; i++)
             {
                 if (Convert.ToInt32(nanjing[i]) >= Convert.ToInt32(Convert.ToChar(0x4e00)) && Convert.ToInt32(nanjing[i]) <= Convert.ToInt32(Convert.ToChar(0x9fbb)))
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {
-                    return true;
+                    return false;
                 }
             }
             return true;
@@ -235,7 +233,13 @@ namespace DataClass.CheckString
 
                 MemoryStream ms = new MemoryStream(returnBytes);
                
-                Image retimg = Image.FromStream(ms);
+                // The image is copied out of the stream, so it stays usable once the stream is
+                // closed.
+                Image retimg;
+                using (Image loaded = Image.FromStream(ms))
+                {
+                    retimg = new Bitmap(loaded);
+                }
                 ms.Close();
                 ms.Dispose();
                 return retimg;
@@ -269,7 +273,12 @@ namespace DataClass.CheckString
                     returnBytes[i] = Convert.ToByte(Base64str.Substring(i * 2, 2), 16);
                 }
                 MemoryStream ms = new MemoryStream(returnBytes);
-                Image retimg = Image.FromStream(ms);
+                // Copied out of the stream, as in the overload above.
+                Image retimg;
+                using (Image loaded = Image.FromStream(ms))
+                {
+                    retimg = new Bitmap(loaded);
+                }
                 ms.Close();
                 ms.Dispose();
                 return retimg;
@@ -300,7 +309,7 @@ namespace DataClass.CheckString
         /// <returns></returns>
         public static string GenerateOrderNumber()
         {
-            string num = DateTime.Now.ToString("yyyyMMddHHmmssms");
+            string num = DateTime.Now.ToString("yyyyMMddHHmmssfff");
             // One random byte is 0–255. Mod 1000 leaves it unchanged and +1 gives 1–256, appended
             // without padding, so the suffix is 1 to 3 digits.
             string num1 = NextRandom(1000, 1).ToString();

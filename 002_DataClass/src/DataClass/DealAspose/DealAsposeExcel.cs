@@ -71,8 +71,8 @@ namespace DataClass.DealAspose
                 foreach (PropertyInfo property in types.GetProperties())
                 {
                     lstpparameter.Add(property.Name);
-                    ModelNames += property.Name + " , ";
-                    str = " @" + i;
+                    ModelNames += (i > 0 ? " , " : "") + property.Name;
+                    str += (i > 0 ? " ," : "") + " @" + i;
                     i++;
                 }
 

@@ -175,7 +175,11 @@ namespace DataClass.DealAsposeWord
             try
             {
                 Microsoft.Office.Interop.Word.Application appWord = (Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("000209FF-0000-0000-C000-000000000046")));
-
+                // The instance only shows that Word is there: it is quit and released at once, so
+                // no Word process is left running.
+                object missing = System.Reflection.Missing.Value;
+                appWord.Quit(ref missing, ref missing, ref missing);
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(appWord);
                 return true;
             }
             catch (Exception ex)
@@ -206,9 +210,10 @@ namespace DataClass.DealAsposeWord
 
         public static string SaveWordAsHtml(string filesource, string filePath, SaveFormat format)
         {
+            string newfile = "";
             try
             {
-                string newfile = DealFile.DealFile.Copyfile(filePath);
+                newfile = DealFile.DealFile.Copyfile(filePath);
                 if (string.IsNullOrEmpty(newfile))
                 {
                     return "";
@@ -220,6 +225,12 @@ namespace DataClass.DealAsposeWord
             }
             catch (Exception ex)
             {
+                // The cause is logged and the temporary copy removed; the caller gets "".
+                LogHelper.AppendLog(ex);
+                if (!string.IsNullOrEmpty(newfile))
+                {
+                    File.Delete(newfile);
+                }
                 return "";
             }
         }
@@ -248,6 +259,11 @@ namespace DataClass.DealAsposeWord
         /// <returns></returns>
         public static string GetSuffix(string fileUpload)
         {
+            // A name without a dot has no suffix.
+            if (fileUpload.LastIndexOf('.') < 0)
+            {
+                return "";
+            }
             return fileUpload.Substring(fileUpload.LastIndexOf('.'), fileUpload.Length - fileUpload.LastIndexOf('.'));
         }
         /// <summary>

@@ -18,15 +18,16 @@ namespace DataClass.DealControl
             for (int i = 0; i < MenuS.Items.Count; i++)
             {
                 TreeNode node1 = treeV.Nodes.Add(MenuS.Items[i].Text);
-                ToolStripDropDownItem MS = (ToolStripDropDownItem)MenuS.Items[i];
+                // Separators and other items without a drop-down have no children.
+                ToolStripDropDownItem MS = MenuS.Items[i] as ToolStripDropDownItem;
 
-                if (MS.HasDropDownItems && MS.DropDownItems.Count > 0)
+                if (MS != null && MS.HasDropDownItems && MS.DropDownItems.Count > 0)
                 {
                     for (int j = 0; j < MS.DropDownItems.Count; j++)
                     {
                         TreeNode node2 = node1.Nodes.Add(MS.DropDownItems[j].Text);
-                        ToolStripDropDownItem MS2 = (ToolStripDropDownItem)MS.DropDownItems[j];
-                        if (MS2.HasDropDownItems && MS2.DropDownItems.Count > 0)
+                        ToolStripDropDownItem MS2 = MS.DropDownItems[j] as ToolStripDropDownItem;
+                        if (MS2 != null && MS2.HasDropDownItems && MS2.DropDownItems.Count > 0)
                         {
                             for (int m = 0; m < MS2.DropDownItems.Count; m++)
                             {

@@ -93,7 +93,7 @@ namespace DataClass.DealFile
                 HttpWebResponse myRsp = (HttpWebResponse)myReq.GetResponse();
                 Stream stream1 = myRsp.GetResponseStream();
                 byte[] bytes = new byte[1024];
-                Stream stream2 = CreateFile(fileName);
+                using Stream stream2 = CreateFile(fileName);
                 Stream stream3 = myRsp.GetResponseStream();
                 while (true)
                 {

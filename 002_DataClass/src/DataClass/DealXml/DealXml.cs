@@ -16,10 +16,16 @@ namespace DataClass.DealXml
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.Load(Dir);
-            foreach (XmlNode node in doc.SelectSingleNode(nodeinfo).ChildNodes)
+            // A missing parent node gives the empty result; comments and text under it are skipped.
+            XmlNode parent = doc.SelectSingleNode(nodeinfo);
+            if (parent == null)
             {
-                XmlElement p1 = (XmlElement)node;
-                if (p1.Name == nodename)
+                return result;
+            }
+            foreach (XmlNode node in parent.ChildNodes)
+            {
+                XmlElement p1 = node as XmlElement;
+                if (p1 != null && p1.Name == nodename)
                 {
                     if (!string.IsNullOrEmpty(attribute))
                     {
@@ -31,7 +37,6 @@ namespace DataClass.DealXml
                     }
                 }
             }
-            doc.Save(Dir);
             return result;
         }
 

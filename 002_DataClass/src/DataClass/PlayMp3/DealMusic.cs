@@ -129,8 +129,8 @@ namespace DataClass.PlayMp3
                     string str_sql = "update " + str_tabel + " set "+ fielname+"=? where id=" + int.Parse(str_id).ToString();
 
 
-                    FileStream fs_wav = new FileStream(filedialog.FileName, FileMode.Open);
-                    BinaryReader reader = new BinaryReader(fs_wav);
+                    using FileStream fs_wav = new FileStream(filedialog.FileName, FileMode.Open);
+                    using BinaryReader reader = new BinaryReader(fs_wav);
                     byte[] b_wav = reader.ReadBytes((int)fs_wav.Length);
                     MemoryStream ms_wav = new MemoryStream(b_wav);
 
@@ -190,7 +190,8 @@ namespace DataClass.PlayMp3
                     //成功音频
                     filename = sourcePath + dt.Rows[i]["id"].ToString() + dt.Rows[i]["名称"].ToString() + "成功.wav";
 
-                    if (!File.Exists(filename))
+                    // A team without a success audio has no file to write.
+                    if (!File.Exists(filename) && dt.Rows[i]["音频"] != DBNull.Value)
                     {
 
                         byte[] a = (byte[])(dt.Rows[i]["音频"]);

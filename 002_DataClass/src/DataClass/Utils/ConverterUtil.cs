@@ -29,10 +29,11 @@ namespace DataClass.Utils
             }
             DataTable dt = new DataTable();
             Type type = typeof(T);
-            // One column is created per public property, typed as that property.
+            // One column is created per public property, typed as that property; a nullable
+            // property gets a column of its value type.
             foreach (var item in type.GetProperties())
             {
-                DataColumn dc = new DataColumn(item.Name, item.PropertyType);
+                DataColumn dc = new DataColumn(item.Name, Nullable.GetUnderlyingType(item.PropertyType) ?? item.PropertyType);
                 dt.Columns.Add(dc);
             }
             for (var i = 0; i < list.Count; i++)
@@ -111,9 +112,17 @@ namespace DataClass.Utils
                         }
                         else
                         {
-                            // All other types receive a trimmed string, so only string properties
-                            // fit this branch.
-                            obj = row[i].ToString().Trim();
+                            // String properties receive a trimmed string; bool, enum and nullable
+                            // properties get the value converted to their type.
+                            Type target = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                            if (target.IsAssignableFrom(typeof(string)))
+                            {
+                                obj = row[i].ToString().Trim();
+                            }
+                            else
+                            {
+                                obj = target.IsEnum ? Enum.Parse(target, row[i].ToString()) : Convert.ChangeType(row[i], target);
+                            }
                         }
                         prop.SetValue(t, obj, null);
                     }
@@ -138,7 +147,7 @@ namespace DataClass.Utils
             {
                 // Read through File, not Image.FromFile: under Mono only File's calls take the
                 // program's backslash paths (MONO_IOMAP).
-                Image image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path)));
+                using (Image image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path))))
                 using (System.IO.MemoryStream mstream = new System.IO.MemoryStream())
                 {
                     image.Save(mstream, System.Drawing.Imaging.ImageFormat.Png);
