@@ -392,6 +392,8 @@ namespace ObraRia
 			Frm_tishi frm_tishi = new Frm_tishi(base.Location, base.Size, list, "微信扫描二维码，查看软件相关教程");
 			frm_tishi.pic.BackgroundImageLayout = ImageLayout.Zoom;
 			frm_tishi.ShowDialog();
+			// The picture is released once shown, so its file is not kept open.
+			image.Dispose();
 			LogHelper.AppendLog("查看教程");
 		}
 		private void controlUser1_BtnCellClicked(object sender, EventArgs e)

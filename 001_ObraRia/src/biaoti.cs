@@ -28,7 +28,7 @@ namespace ObraRia
         {
             // Logged on every click, even when the title is rejected.
             LogHelper.AppendLog("组卷系统-系统标题");
-            if (textBox1.Text != "")
+            if (textBox1.Text.Trim() != "")
             {
                 // The running program sees the new title at once; the settings write below keeps
                 // it for later runs.
