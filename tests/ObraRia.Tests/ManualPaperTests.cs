@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,12 +76,14 @@ namespace ObraRia.Tests
             Sql("insert into 用户管理 (姓名) values ('张三')");
             Sql("insert into 错题汇总 (用户ID,题目ID) select 1,ID from 题库");
             var page = Host(new Frm_Sg1());
+            Func<IEnumerable<string>> listed = () => Get<DataTable>(page, "dtTemp").Rows.Cast<DataRow>().Select(r => r["题目"].ToString());
+            IEnumerable<string> secondPage = Enumerable.Range(101, 50).Select(i => "题" + i);
             Click(page, "btn_down_Click");
-            Assert.Equal(Enumerable.Range(101, 50).Select(i => "题" + i), Get<DataTable>(page, "dtTemp").Rows.Cast<DataRow>().Select(r => r["题目"].ToString()));
+            Assert.Equal(secondPage, listed());
             Choose(page, "comboBox1", "错题库");
             Choose(page, "cmb_name", "张三");
             Click(page, "btn_down_Click");
-            Assert.Equal(Enumerable.Range(101, 50).Select(i => "题" + i), Get<DataTable>(page, "dtTemp").Rows.Cast<DataRow>().Select(r => r["题目"].ToString()));
+            Assert.Equal(secondPage, listed());
             Assert.Empty(Messages);
         }
     }

@@ -29,17 +29,10 @@ namespace DataClass
                     {
                         if (dataTable.Rows[i]["照片"] != DBNull.Value)
                         {
-                            // The stream is closed right after loading. GDI+ images read from a
-                            // stream may need that stream later when they are drawn or saved, so
-                            // the image is copied out of it first.
-                            MemoryStream ml = new MemoryStream((byte[])dataTable.Rows[i]["照片"]);
-                            Image image;
-                            using (Image loaded = Image.FromStream(ml))
-                            {
-                                image = new Bitmap(loaded);
-                            }
-                            ml.Close();
-                            ml.Dispose();
+                            // HexByteToImg leaves the stream open with the image: GDI+ images
+                            // read from a stream need that stream later when they are drawn or
+                            // saved.
+                            Image image = CheckString.CheckString.HexByteToImg((byte[])dataTable.Rows[i]["照片"]);
                             imagelists.Add(int.Parse(dataTable.Rows[i]["id"].ToString()), image);
                         }
                     }

@@ -69,9 +69,9 @@ namespace DataClass
                 sr.Close();
                 sw.Dispose();
                 sr.Dispose();
-                // Read through a copy in memory, not Image.FromFile, which would keep the file
+                // Read from the file's bytes, not with Image.FromFile, which would keep the file
                 // locked until the image is disposed, so that the next call can write it again.
-                return Image.FromStream(new MemoryStream(File.ReadAllBytes(@Application.StartupPath + "\\" + savename + ".jpg")));
+                return CheckString.CheckString.HexByteToImg(File.ReadAllBytes(@Application.StartupPath + "\\" + savename + ".jpg"));
             }
             catch (Exception)
             {

@@ -231,18 +231,9 @@ namespace DataClass.CheckString
                     returnBytes[i] = Convert.ToByte(strbase64.Substring(i * 2, 2), 16);
                 }
 
-                MemoryStream ms = new MemoryStream(returnBytes);
-               
-                // The image is copied out of the stream, so it stays usable once the stream is
-                // closed.
-                Image retimg;
-                using (Image loaded = Image.FromStream(ms))
-                {
-                    retimg = new Bitmap(loaded);
-                }
-                ms.Close();
-                ms.Dispose();
-                return retimg;
+                // HexByteToImg leaves the stream open with the image, as GDI+ needs it when the
+                // image is drawn or saved.
+                return HexByteToImg(returnBytes);
             }
             catch (Exception)
             {
@@ -272,16 +263,8 @@ namespace DataClass.CheckString
                 {
                     returnBytes[i] = Convert.ToByte(Base64str.Substring(i * 2, 2), 16);
                 }
-                MemoryStream ms = new MemoryStream(returnBytes);
-                // Copied out of the stream, as in the overload above.
-                Image retimg;
-                using (Image loaded = Image.FromStream(ms))
-                {
-                    retimg = new Bitmap(loaded);
-                }
-                ms.Close();
-                ms.Dispose();
-                return retimg;
+                // Through HexByteToImg, as in the overload above.
+                return HexByteToImg(returnBytes);
             }
             catch (Exception ex)
             {
