@@ -1,5 +1,5 @@
 // Stand-in for the Word COM interop types (Microsoft.Office.Interop.Word) that the code names
-// beside the four embedded copies in 002_DataClass. Word is a host program and is not rebuilt:
+// beside the four embedded copies in src/Microsoft. Word is a host program and is not rebuilt:
 // these are the interfaces only, so creating Word.Application fails here as it does on a machine
 // without Office.
 using System.Collections;
