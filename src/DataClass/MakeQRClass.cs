@@ -43,17 +43,17 @@ namespace DataClass
                     txt = ReplyType.Message_Mould_MakeQR("1|" + softname + "|" + strname + "|" + strtel+ "|系统自动生成");
                 }
              
-                string url = "https://api.weixin.qq.com/cgi-bin/qrcode/create?access_token=" + acctoken + "";
+                string url = "https://api.weixin.qq.com/cgi-bin/qrcode/create?access_token=" + acctoken;
                 // The reply is parsed for a ticket, which is then used to fetch the QR image.
                 string s = HttpService.Post(txt, url, 10);//post请求
                 ticketdata jsonhelper = (ticketdata)js1.Deserialize(s,typeof(ticketdata));
                 //提取信息中的ticket
-                url = "https://mp.weixin.qq.com/cgi-bin/showqrcode?ticket=" + jsonhelper.ticket + "";
+                url = "https://mp.weixin.qq.com/cgi-bin/showqrcode?ticket=" + jsonhelper.ticket;
                 HttpWebResponse response1 = (HttpWebResponse)WebRequest.Create(url).GetResponse();
                 response1.GetResponseStream();
                 //识别码保存路径
                 byte[] bu = new byte[1024];
-                using Stream sw = CreateFile(@Application.StartupPath + "\\" + savename + ".jpg");
+                using Stream sw = CreateFile(Application.StartupPath + "\\" + savename + ".jpg");
                 Stream sr = response1.GetResponseStream();
                 int num = 0;
                 // The image is copied in 1024-byte chunks until Read returns 0.
@@ -71,7 +71,7 @@ namespace DataClass
                 sr.Dispose();
                 // Read from the file's bytes, not with Image.FromFile, which would keep the file
                 // locked until the image is disposed, so that the next call can write it again.
-                return CheckString.CheckString.HexByteToImg(File.ReadAllBytes(@Application.StartupPath + "\\" + savename + ".jpg"));
+                return CheckString.CheckString.HexByteToImg(File.ReadAllBytes(Application.StartupPath + "\\" + savename + ".jpg"));
             }
             catch (Exception)
             {

@@ -81,7 +81,7 @@ namespace DataClass
             if (string.IsNullOrEmpty(M_str_sqlcon))
             {
                 //采用 Access 的方式，微软是推荐使用，这个转换方法
-                M_str_sqlcon = "provider=microsoft.jet.oledb.4.0; Data Source=" + @Application.StartupPath + "/info.exe;Persist Security Info=False;Jet OLEDB:Database Password=YOUR_ACCESS_PASSWORD;";
+                M_str_sqlcon = "provider=microsoft.jet.oledb.4.0; Data Source=" + Application.StartupPath + "/info.exe;Persist Security Info=False;Jet OLEDB:Database Password=YOUR_ACCESS_PASSWORD;";
             }
         }
         public List<string> TxList = new List<string> { "单选题", "多选题", "判断题", "填空题", "简答题", "分析题" };

@@ -143,9 +143,9 @@ namespace MyProject
             try
             {
                 string sql = " update 用户管理 set " +
-                    " 姓名='" + SqlText(txt_name.Text.ToString()) +
-                     "', 学号='" + SqlText(txt_xuehao.Text.ToString()) +
-                    "', 身份证号='" + SqlText(txt_sfzh.Text.ToString()) + "'";
+                    " 姓名='" + SqlText(txt_name.Text) +
+                     "', 学号='" + SqlText(txt_xuehao.Text) +
+                    "', 身份证号='" + SqlText(txt_sfzh.Text) + "'";
 
                 sql += " where ID =" + id.ToString();
 
@@ -153,9 +153,9 @@ namespace MyProject
 
                 // The grid's table is changed only after the update command returns without an
                 // exception.
-                dtTemp.Rows[rowIndex]["姓名"] = txt_name.Text.ToString();
-                dtTemp.Rows[rowIndex]["学号"] = txt_xuehao.Text.ToString();
-                dtTemp.Rows[rowIndex]["身份证号"] = txt_sfzh.Text.ToString();
+                dtTemp.Rows[rowIndex]["姓名"] = txt_name.Text;
+                dtTemp.Rows[rowIndex]["学号"] = txt_xuehao.Text;
+                dtTemp.Rows[rowIndex]["身份证号"] = txt_sfzh.Text;
              
                 DialogUtil.Tip("更新成功！");
                 return true;

@@ -132,7 +132,7 @@ namespace MyProject
             try
             {
                 string sql = " update 错题汇总 set " +
-                    " 题目ID='" + SqlText(txt_id.Text.ToString()) +"'";
+                    " 题目ID='" + SqlText(txt_id.Text) +"'";
 
                 sql += " where ID =" + id.ToString();
 
@@ -140,7 +140,7 @@ namespace MyProject
 
                 // The grid's table is changed only after the update command returns without an
                 // exception.
-                dtTemp.Rows[rowIndex]["题目ID"] = txt_id.Text.ToString();
+                dtTemp.Rows[rowIndex]["题目ID"] = txt_id.Text;
                 
                 DialogUtil.Tip("更新成功！");
                 return true;

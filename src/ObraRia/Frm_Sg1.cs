@@ -186,18 +186,18 @@ namespace ObraRia
             {
                 return;
             }
-            if (cmb_tixing.Text.ToString() != "全部")
+            if (cmb_tixing.Text != "全部")
             {
-                str_tixing = cmb_tixing.Text.ToString();
+                str_tixing = cmb_tixing.Text;
             }
             else
             {
                 str_tixing = "";
             }
 
-            if (cmbLevel.Text.ToString() != "全部")
+            if (cmbLevel.Text != "全部")
             {
-                str_level = cmbLevel.Text.ToString();
+                str_level = cmbLevel.Text;
             }
             else
             {
