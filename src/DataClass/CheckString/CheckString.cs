@@ -221,19 +221,9 @@ namespace DataClass.CheckString
                     return null;
                 }
 
-                if ((strbase64.Length % 2) != 0)
-                {
-                    strbase64 += " ";
-                }
-                byte[] returnBytes = new byte[strbase64.Length / 2];
-                for (int i = 0; i < returnBytes.Length; i++)
-                {
-                    returnBytes[i] = Convert.ToByte(strbase64.Substring(i * 2, 2), 16);
-                }
-
                 // HexByteToImg leaves the stream open with the image, as GDI+ needs it when the
                 // image is drawn or saved.
-                return HexByteToImg(returnBytes);
+                return HexByteToImg(strToToHexByte(strbase64));
             }
             catch (Exception)
             {
